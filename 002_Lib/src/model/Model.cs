@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 
 namespace Lib.model
 {
@@ -41,6 +42,14 @@ namespace Lib.model
             abc = _abc != null ? _abc : new Abc(this);
 
             Init((CsApp.model.Settings)_settings);
+        }
+
+        /// <summary>
+        /// Sends the client's requests through the proxy of the settings when it is on.
+        /// </summary>
+        public void SetProxy(WebClient wc)
+        {
+            if (settings.PROXY) wc.Proxy = new WebProxy(settings.PROXY_HOST, settings.PROXY_PORT);
         }
     }
 }

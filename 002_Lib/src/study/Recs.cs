@@ -5,7 +5,6 @@ using System.Xml.Linq;
 using Lib.study.types;
 using Lib.study.roles;
 using Lib.study.recs;
-using Lib.extension;
 
 namespace Lib.study
 {
@@ -176,10 +175,11 @@ namespace Lib.study
                     // 3000, tracker 1500 gives 0.25.
                     var koef = (float)(track_val - rec.mark[type].Start) / (rec.mark[type].End - rec.mark[type].Start);
 
+                    // Span is the chosen track's length before the cut, so on another track End
+                    // becomes its Start plus 0.25 of the chosen span, not of its own.
+                    var span = rec.mark[type].End - rec.mark[type].Start;
                     study.files.dic_sound_keys.ForEach(x => {
-                        // Span is the chosen track's length, so on another track End becomes its
-                        // Start plus 0.25 of the chosen span, not of its own.
-                        rec.mark[x].End = (int)(rec.mark[x].Start + koef * (rec.mark[type].End - rec.mark[type].Start));
+                        rec.mark[x].End = (int)(rec.mark[x].Start + koef * span);
                         new_rec.mark[x].Start = rec.mark[x].End;
                     });
                     SetOrder();

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Lib.study;
 using Lib.study.recs;
-using Csgl.study;
 
 
 namespace Lib.study.import

@@ -1,7 +1,6 @@
 using System;
 using Lib.study;
 using Lib.study.recs;
-using Csgl.study;
 
 
 namespace Lib.study.import

@@ -1,6 +1,5 @@
 using System.Linq;
 using Lib.study.recs;
-using Csgl.study;
 using Lib.study;
 using System.Xml.Linq;
 

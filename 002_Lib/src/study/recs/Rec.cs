@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using Lib.study.recs;
-using Csgl.study;
 using Lib.study;
-using Lib.study.sound;
+using Lib.media;
 using Lib.study.roles;
 using System.Xml.Linq;
 using System.Text.RegularExpressions;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lib.study.recs;
-using Csgl.study;
 using Lib.study;
 using System.Xml.Linq;
 using System.Text.RegularExpressions;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Linq;
-using Csgl.study;
 
 
 namespace Lib.study.roles

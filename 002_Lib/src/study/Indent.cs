@@ -1,0 +1,7 @@
+namespace Lib.study
+{
+    /// <summary>
+    /// Blank lines shown before a phrase.
+    /// </summary>
+    public enum Indent { none, once, twice }
+}
