@@ -6,21 +6,21 @@ namespace Player
 		{
 			get
 			{
-                var path_file = "\\english.player.db3";
+                var path_file = "english.player.db3";
 				// The database is copied from the install's data folder on first access, so all
 				// later reads and writes use the per-machine copy under CommonAppDataPath.
-				if (!System.IO.File.Exists(System.Windows.Forms.Application.CommonAppDataPath + path_file))
+				if (!System.IO.File.Exists(System.IO.Path.Combine(System.Windows.Forms.Application.CommonAppDataPath, path_file)))
 				{
-                    System.IO.File.Copy(System.Windows.Forms.Application.StartupPath + "\\data" + path_file, System.Windows.Forms.Application.CommonAppDataPath + path_file);
+                    System.IO.File.Copy(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "data", path_file), System.IO.Path.Combine(System.Windows.Forms.Application.CommonAppDataPath, path_file));
 				}
-				return System.Windows.Forms.Application.CommonAppDataPath + path_file;
+				return System.IO.Path.Combine(System.Windows.Forms.Application.CommonAppDataPath, path_file);
 			}
 		}
 		public static string PathAppDing
 		{
 			get
 			{
-				return System.Windows.Forms.Application.StartupPath + "\\ding.wav";
+				return System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "ding.wav");
 			}
 		}
         public static string UrlSiteApiSyncMyDic

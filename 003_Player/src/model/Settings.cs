@@ -327,7 +327,7 @@ namespace Player.model
         {
             // The studies folder sits under the common application data path and is created on
             // first use, so reading DIR also leaves the folder on disk.
-            var dir = System.Windows.Forms.Application.CommonAppDataPath + @"\studies";
+            var dir = System.IO.Path.Combine(System.Windows.Forms.Application.CommonAppDataPath, "studies");
 
             if (!System.IO.Directory.Exists(dir))
             {

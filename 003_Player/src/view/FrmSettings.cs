@@ -7,6 +7,7 @@ using CsApp.model;
 using Csgl.Ext;
 using Player.model;
 using Player.types;
+using Settings = Player.model.Settings;
 
 namespace Player.view
 {

@@ -36,6 +36,7 @@ namespace Player.view
             this.toolStripDropDownButton1 = new System.Windows.Forms.ToolStripDropDownButton();
             this.smiSettings = new System.Windows.Forms.ToolStripMenuItem();
             this.smiStudies = new System.Windows.Forms.ToolStripMenuItem();
+            this.smiMode = new System.Windows.Forms.ToolStripMenuItem();
             this.smiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripDropDownButton2 = new System.Windows.Forms.ToolStripDropDownButton();
             this.smiDocText = new System.Windows.Forms.ToolStripMenuItem();
@@ -82,6 +83,7 @@ namespace Player.view
             this.toolStripDropDownButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.smiSettings,
             this.smiStudies,
+            this.smiMode,
             this.smiExit});
             this.toolStripDropDownButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripDropDownButton1.Image")));
             this.toolStripDropDownButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -104,6 +106,13 @@ namespace Player.view
             this.smiStudies.Size = new System.Drawing.Size(166, 22);
             this.smiStudies.Text = "Выбрать занятие";
             this.smiStudies.Click += new System.EventHandler(this.smiStudies_Click);
+            // 
+            // smiMode
+            // 
+            this.smiMode.Name = "smiMode";
+            this.smiMode.Size = new System.Drawing.Size(166, 22);
+            this.smiMode.Text = "Режим";
+            this.smiMode.Click += new System.EventHandler(this.smiMode_Click);
             // 
             // smiExit
             // 
@@ -237,6 +246,7 @@ namespace Player.view
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem smiSettings;
         private System.Windows.Forms.ToolStripMenuItem smiStudies;
+        private System.Windows.Forms.ToolStripMenuItem smiMode;
         private System.Windows.Forms.ToolStripMenuItem smiPnlPhrase;
         private System.Windows.Forms.ToolStripLabel toolStripLabel1;
         private System.Windows.Forms.ToolStripMenuItem smiPnlSelWords;

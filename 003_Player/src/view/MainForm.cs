@@ -11,8 +11,7 @@ using CsApp.model;
 using Player.types;
 using Player.view;
 using Player.model;
-using Player.model.data.Data;
-using Player.types.Data;
+using Model = Player.model.Model;
 
 using Lib.study;
 using Lib.study.recs;
@@ -130,6 +129,7 @@ namespace Player.view
         #region Режимы
         private void smiMode_Click(object sender, EventArgs e)
         {
+            new FrmMode(model).ShowDialog();
         }
         private void smiView_Click(object sender, EventArgs e)
         {

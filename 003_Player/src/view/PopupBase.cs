@@ -242,13 +242,13 @@ namespace Player.view
 		public void UIPlay_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			if (demo || rec == null) return;
-			rec.Play(Lib.study.FileType.MP3);
+			rec.Play(Lib.study.FileType.eng);
 		}
 
 		private void UISlow_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			if (demo || rec == null) return;
-			rec.Play(Lib.study.FileType.W3l);
+			rec.Play(Lib.study.FileType.slow);
 		}
 
 		public void UIDel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -378,7 +378,7 @@ namespace Player.view
 			pnlButtons.Visible = true;
 			lblAbc.Visible = st.MODE_TEXT_ABC && (lblAbc.Text != "");
 			// The slow link is offered only when a W3l sound exists.
-			llSlow.Visible = model.study.files.dic_sound_keys.Contains(Lib.study.FileType.W3l);
+			llSlow.Visible = model.study.files.dic_sound_keys.Contains(Lib.study.FileType.slow);
 
 			SizeContP1(false);
 			SizeContP2(true);
