@@ -20,22 +20,11 @@ namespace Tests
         /// <summary>
         /// Keeps the texts of LogAlert and LogError.
         /// </summary>
-        class LogEvents : IEvents
+        class LogEvents : EventsEmpty, IEvents
         {
             public List<string> log = new List<string>();
-            public void IFilesListChanged() { }
-            public void IFileAdded(FileLink fl) { }
-            public void IRecsListChanged() { }
-            public void IRecsOrderChanged() { }
-            public void IRecChanged(Rec rec) { }
-            public void IRolesListChanged() { }
-            public void IRoleChanged(Role role) { }
-            public void IInfoChanged() { }
-            public void IStudySaved() { }
-            public void LogAlert(string str) { log.Add(str); }
-            public void LogError(string str) { log.Add(str); }
-            public void LogInfo(string str) { }
-            public void LogDebug(string str) { }
+            public new void LogAlert(string str) { log.Add(str); }
+            public new void LogError(string str) { log.Add(str); }
         }
 
         LogEvents ev = new LogEvents();

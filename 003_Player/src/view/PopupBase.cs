@@ -377,7 +377,7 @@ namespace Player.view
 			// hidden again.
 			pnlButtons.Visible = true;
 			lblAbc.Visible = st.MODE_TEXT_ABC && (lblAbc.Text != "");
-			// The slow link is offered only when a W3l sound exists.
+			// The slow link is offered only when a slow sound exists.
 			llSlow.Visible = model.study.files.dic_sound_keys.Contains(Lib.study.FileType.slow);
 
 			SizeContP1(false);
