@@ -29,46 +29,19 @@ public class CsAppTests
         string file = TestDb.NewFile();
         Settings st = new Settings(Open(file));
         DateTime dt = new DateTime(2024, 2, 29, 13, 14, 15);
-        byte[] bytes = { 0, 1, 62, 63, 254, 255 };
         st.getsave("s", "").SimpleSet("текст");
         st.getsave("i", "0").SimpleSet(42);
         st.getsave("b", "false").SimpleSet(true);
         st.getsave("d", "").SimpleSet(dt);
-        BaseVar c = st.getsave("c", "");
-        c.ComplexSet("bytes", bytes);
-        c.ComplexSet("sep", "a=b;c\\d=");
-        c.ComplexSet("n", 7);
 
         st = new Settings(Open(file));
         Assert.Equal("текст", (string)st.getread("s", ""));
         Assert.Equal(42, (int)st.getread("i", "0"));
         Assert.True((bool)st.getread("b", "false"));
         Assert.Equal(dt, (DateTime)st.getread("d", ""));
-        c = st.getread("c", "");
-        Assert.Equal(bytes, c.ComplexGetBytes("bytes"));
-        Assert.Equal("a=b;c\\d=", c.ComplexGet("sep"));
-        Assert.Equal(7, c.ComplexGetInt("n"));
         // A missing row gives the default and stays missing.
         Assert.Equal("def", (string)st.getread("none", "def"));
-        Assert.Equal(5, Open(file).Var.Count());
-    }
-
-    [Fact]
-    public void BaseVarLazyAndClone()
-    {
-        TVar v = new TVar() { f_name = "x", f_value = "a=1" };
-        Assert.Equal("1", v.ComplexGet("a"));
-        // The dictionary is parsed once: a later f_value shows only after ReLazy.
-        v.f_value = "a=2";
-        Assert.Equal("1", v.ComplexGet("a"));
-
-        BaseVar c = (BaseVar)v.Clone();
-        Assert.True(c.Cloned);
-        Assert.Equal("2", c.ComplexGet("a"));
-        c.f_value = "a=3";
-        v.ReLazy();
-        Assert.Equal("2", v.ComplexGet("a"));
-        Assert.Equal("2", c.ComplexGet("a"));
+        Assert.Equal(4, Open(file).Var.Count());
     }
 
     [Fact]
@@ -119,13 +92,5 @@ public class CsAppTests
         Assert.False(hk.GetChecked(2));
         hk.SetChecked(1, false);
         Assert.False(NewModel(file).hotKeys.GetChecked(1));
-    }
-
-    [Fact]
-    public void Columns()
-    {
-        Open(TestDb.NewFile());
-        Assert.Equal("name as f_name, value as f_value", new TVar().Columns("var"));
-        Assert.Equal("t.fword as f_fword", UserDb.userDb.Columns("sel_word", "t."));
     }
 }

@@ -126,6 +126,8 @@ namespace Tests
             var c = recs.GetNextRec(b);
             Assert.Equal(new[] { "B1", "Б1", "B2", "Б2" }, new[] { b.text.Eng, b.text.Rus, c.text.Eng, c.text.Rus });
             Assert.Equal(new[] { 20, 25, 25, 40 }, new[] { b.mark.Eng.Start, b.mark.Eng.End, c.mark.Eng.Start, c.mark.Eng.End });
+            // the slow cut is a quarter of the English span (20) after the slow start: 30 + 5
+            Assert.Equal(35, b.mark.Slow.End);
             Assert.Equal(b.mark.Slow.End, c.mark.Slow.Start);
             Assert.Equal(60, c.mark.Slow.End);
             Assert.Equal(4, c.ID);

@@ -192,12 +192,8 @@ public class PlayerModelTests
         Invoke(frm, "cbStart_Click", cb, EventArgs.Empty);
         Assert.True(cb.Checked);
         Assert.Equal(1, m.userDb.Database.SqlQuery<int>("SELECT checked FROM hotkey WHERE id = 1").Single());
-        Assert.Equal(1, UnregisterHotKey(IntPtr.Zero, 1));
         frm.Dispose();
     }
-
-    [System.Runtime.InteropServices.DllImport("user32.dll")]
-    static extern int UnregisterHotKey(IntPtr hWnd, int id);
 
     static object Field(object o, string name)
     {

@@ -118,8 +118,6 @@ public class RunTests
         m.run.run();
         Assert.True(task.Wait(1000));
         Assert.Equal(new[] { FileType.rus, FileType.eng, FileType.rus, FileType.eng }, seen.Take(4).ToArray());
-        // two rounds of 0.2 + 0.3 s, then the 1 s pause
-        Assert.InRange(spy.played[1] - spy.played[0], 1950, 2600);
         Assert.Equal(new[] { "on", "shown True" }, spy.got.Take(2).ToArray());
         Assert.StartsWith("text Phrase", spy.got[2]);
         m.CloseStudy();

@@ -186,11 +186,6 @@ static int run(char **w, int n, char *ret, int len)
         if (!number(w[3], &v)) return ERR_INTEGER;
         if (v == 0) return ERR_RANGE;
         d->speed = v;
-    } else if (is(w[0], "put")) {
-        if (n < 3 || !is(w[2], "window")) return ERR_KEYWORD; /* there is no window to move */
-    } else if (is(w[0], "where")) {
-        if (n != 3 || !is(w[2], "source")) return ERR_KEYWORD;
-        snprintf(ret, len, "0 0 0 0"); /* no picture */
     } else
         return ERR_COMMAND;
     return 0;
