@@ -1,5 +1,7 @@
 // Lib's example: opens a study, edits it as the player's panels do, saves it and prints the saved
-// study.xml. It needs no database, and no MCI as long as the folder holds no sound files.
+// study.xml. It needs no database; the study's tracks open through the winmm.dll stand-in that
+// the build puts next to LibExample.exe. It splits and joins the phrases it imports, whatever
+// phrases the study already has.
 //
 // Make a study folder by hand (a listed track whose file is missing stays closed):
 //   mkdir /tmp/study1
@@ -30,13 +32,13 @@ namespace LibExample
             study.recs.SetOrder();
 
             // A phrase splits at a time inside it when each of its texts has two lines.
-            var first = study.recs.list[0];
+            var first = study.recs.list.First(x => x.text.Eng == "Good morning. How are you?");
             first.text.Eng = "Good morning.\r\nHow are you?";
             first.text.Rus = "Доброе утро.\r\nКак дела?";
             study.recs.SplitRec(first, 20, FileType.eng);
 
             // Joins "I am fine," with "thank you.", then moves every phrase 0.5 s later.
-            study.recs.JoinRec(study.recs.list[2]);
+            study.recs.JoinRec(study.recs.list.First(x => x.text.Eng == "I am fine,"));
             study.recs.TimeOffset(5, FileType.eng);
 
             // A new role is named "_name1"; renaming it relabels its phrases.
