@@ -46,7 +46,8 @@ typedef int (*ErrorHandler)(void *, void *);
 static ErrorHandler (*pSetErrorHandler)(ErrorHandler);
 static void *display, *hk_display;
 
-static void *open_display(void)
+/* Loads libX11 once; 0 when it or one of its calls is missing. */
+static int load_x11(void)
 {
     static int loaded;
     if (!loaded) {
@@ -78,7 +79,12 @@ static void *open_display(void)
             || !pUngrabKey || !pSync || !pPending || !pNextEvent || !pConnectionNumber
             || !pInternAtom || !pSendEvent || !pSetErrorHandler) pOpenDisplay = 0;
     }
-    if (!display && pOpenDisplay) display = pOpenDisplay(0);
+    return pOpenDisplay != 0;
+}
+
+static void *open_display(void)
+{
+    if (!display && load_x11()) display = pOpenDisplay(0);
     return display;
 }
 
@@ -167,12 +173,12 @@ static void *listen_keys(void *arg)
         while (pPending(hk_display)) {
             long ev[24];
             pNextEvent(hk_display, ev);
+            if ((int)ev[0] != 2 /* KeyPress */) continue;
             /* XKeyEvent: type at 0, state and keycode as the two ints after 10 longs */
             unsigned state = ((unsigned *)ev)[20], keycode = ((unsigned *)ev)[21];
-            if ((int)ev[0] != 2 /* KeyPress */) continue;
             for (int i = 0; i < 64; i++) {
                 HotKey *k = &keys[i];
-                if (!k->used || !k->keycode || k->keycode != (int)keycode || k->xmods != (state & 0x4D) || !k->hwnd) continue;
+                if (!k->used || k->keycode != (int)keycode || k->xmods != (state & 0x4D) || !k->hwnd) continue;
                 /* XClientMessageEvent: type, serial, send_event, display, window, message_type,
                  * format, then data.l[0..4] */
                 long m[24] = { 33 /* ClientMessage */, 0, 1, 0, (long)k->hwnd, (long)atom, 32,
@@ -192,7 +198,7 @@ static void *listen_keys(void *arg)
 static void *open_hk_display(void)
 {
     static int tried;
-    if (!tried && open_display()) {
+    if (!tried && load_x11()) {
         pthread_t t;
         tried = 1;
         hk_display = pOpenDisplay(0);
@@ -201,12 +207,18 @@ static void *open_hk_display(void)
     return hk_display;
 }
 
+/* Ungrabs a grabbed key. */
+static void release(HotKey *k)
+{
+    if (k->keycode && open_hk_display()) { grab(k, 0); hk_sync(); }
+}
+
 /* 0 when the key has no X keycode or another client holds it, as Windows does for a taken key. */
 int RegisterHotKey(void *hwnd, int id, unsigned mods, unsigned vk)
 {
     pthread_mutex_lock(&lock);
     HotKey *k = find_key(hwnd, id);
-    if (k && k->keycode && open_hk_display()) { grab(k, 0); hk_sync(); }
+    if (k) release(k);
     for (int i = 0; i < 64 && !k; i++)
         if (!keys[i].used) k = &keys[i];
     if (k) {
@@ -217,7 +229,7 @@ int RegisterHotKey(void *hwnd, int id, unsigned mods, unsigned vk)
             k->keycode = sym ? pKeysymToKeycode(hk_display, sym) : 0;
             if (k->keycode) grab(k, 1);
             if (!k->keycode || !hk_sync()) {
-                if (k->keycode) { grab(k, 0); hk_sync(); }
+                release(k);
                 k->used = 0;
                 k = 0;
             }
@@ -234,7 +246,7 @@ int UnregisterHotKey(void *hwnd, int id)
     HotKey *k = find_key(hwnd, id);
     if (k) {
         k->used = 0;
-        if (k->keycode && open_hk_display()) { grab(k, 0); hk_sync(); }
+        release(k);
     }
     pthread_mutex_unlock(&lock);
     return k != 0;
