@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using Lib.study;
 using Lib.study.files;
@@ -115,16 +117,18 @@ namespace Tests
             recs.SplitRec(b, 40, FileType.eng);
             recs.SplitRec(recs.list[0], 25, FileType.eng);
             Assert.Equal(new[] { "трэкер должен быть внутри фразы", "должно быть две строчки англиского текста" }, ev.log);
-            b.text.Eng = "B1\r\nB2"; b.text.Rus = "Б";
+            b.text.Eng = "Hi\r\nBye"; b.text.Rus = "Б";
             recs.SplitRec(b, 25, FileType.eng);
             Assert.Equal("должно быть две строчки русского текста", ev.log.Last());
             b.text.Rus = "Б1\r\nБ2";
 
             // Splits at a quarter of the English span; the slow track gets one shared border too.
+            Assert.Equal(new[] { "hi", "bye" }, b.ParseWords());
             recs.SplitRec(b, 25, FileType.eng);
             Assert.Equal(4, recs.list.Count);
             var c = recs.GetNextRec(b);
-            Assert.Equal(new[] { "B1", "Б1", "B2", "Б2" }, new[] { b.text.Eng, b.text.Rus, c.text.Eng, c.text.Rus });
+            Assert.Equal(new[] { "Hi", "Б1", "Bye", "Б2" }, new[] { b.text.Eng, b.text.Rus, c.text.Eng, c.text.Rus });
+            Assert.Equal(new[] { "hi" }, b.ParseWords());
             Assert.Equal(new[] { 20, 25, 25, 40 }, new[] { b.mark.Eng.Start, b.mark.Eng.End, c.mark.Eng.Start, c.mark.Eng.End });
             // the slow cut is a quarter of the English span (20) after the slow start: 30 + 5
             Assert.Equal(35, b.mark.Slow.End);
@@ -134,11 +138,15 @@ namespace Tests
 
             recs.JoinRec(b);
             Assert.Equal(3, recs.list.Count);
-            Assert.Equal("B1 B2", b.text.Eng);
+            Assert.Equal("Hi Bye", b.text.Eng);
+            Assert.Equal(new[] { "hi", "bye" }, b.ParseWords());
             Assert.Equal(40, b.mark.Eng.End);
             Assert.Equal(60, b.mark.Slow.End);
             recs.JoinRec(recs.list.Last());
             Assert.Equal("нет следующей записи", ev.log.Last());
+
+            // a phrase made at a time position takes the next free ID
+            Assert.Equal(4, new Rec(recs, null, FileType.eng, 70).ID);
         }
 
         [Fact]
@@ -183,12 +191,39 @@ namespace Tests
             new MusicP(study).Import(string.Join("\r\n", new[] {
                 "--def indent once", "--offset 10", "--name intro", "00:00:01,250 --> 00:01:02,300", "Hello", "Привет", "",
                 "--indent twice", "Bye", "Пока", "Extra", "",
-                "Again" }));
+                "Again", "", "--def indent twice", "", "Last" }));
             var l = study.recs.list;
             Assert.Equal("intro", l[0].Name);
-            Assert.Equal(new List<Indent> { Indent.twice, Indent.once }, l.Skip(1).Select(x => x.indent));
+            Assert.Equal(new List<Indent> { Indent.twice, Indent.once, Indent.once, Indent.twice }, l.Skip(1).Select(x => x.indent));
             Assert.Equal(new[] { 22, 633 }, new[] { l[0].mark.Eng.Start, l[0].mark.Eng.End });
             Assert.Equal(new[] { "Hello", "Привет", "Bye", "" }, new[] { l[0].text.Eng, l[0].text.Rus, l[1].text.Eng, l[1].text.Rus });
+        }
+
+        [Fact]
+        public void VideoSpanPausesAtItsEnd()
+        {
+            var wmp = new AxWMPLib.AxWindowsMediaPlayer();
+            var video = new Lib.media.VideoWmp();
+            video.SetWmp(wmp);
+            // koef 2 plays at half speed, so the span of 0.4 s takes 0.8 s
+            video.SetSpeed(2);
+            video.Play(0, 4);
+            Pump(500);
+            Assert.InRange(wmp.Ctlcontrols.currentPosition, 0.2, 0.35);
+            Pump(700);
+            Assert.InRange(wmp.Ctlcontrols.currentPosition, 0.38, 0.46);
+
+            // the span's end reaches the control through the UI thread's messages only
+            video.Play(0, 4);
+            Thread.Sleep(1200);
+            Assert.True(wmp.Ctlcontrols.currentPosition > 0.5);
+            video.Close();
+        }
+
+        static void Pump(int ms)
+        {
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms) { Application.DoEvents(); Thread.Sleep(5); }
         }
 
         static Lib.model.Model NewModel()
@@ -208,6 +243,7 @@ namespace Tests
                     + "VALUES (1, @word, @fword, 'run', 'бегать', 'бег', 'runner', 'бегун')", new SQLiteParameter("@word", r[0]), new SQLiteParameter("@fword", r[1]));
             model.userDb.Database.ExecuteSqlCommand("INSERT INTO v_abc_tr_fam (fnum, word, fword, w1_word, w1_tr_main) VALUES (2, 'go', 'go', 'go', 'идти')");
 
+            Assert.Same(model.settings, model.settings_base);
             var abc = model.abc;
             abc.LoadAbc(new HashSet<string> { "running", "xyz" });
             Assert.Equal("run", abc.h_word_fword["running"]);

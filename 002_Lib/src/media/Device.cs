@@ -97,7 +97,7 @@ namespace Lib.media
             if (res == "playing")
             {
                 return Statuses.Playing;
-            } else if (res == "stopped")
+            } else if (res == "stopped" || res == "paused")
             {
                 return Statuses.Stopping;
             }

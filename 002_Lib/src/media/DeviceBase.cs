@@ -6,7 +6,7 @@ using System;
 namespace Lib.media
 {
     /// <summary>
-    /// Low-level access to winmm MCI. Each instance gets its own random alias so that several
+    /// Low-level access to winmm MCI. Each instance gets its own alias so that several
     /// devices can be open at once.
     /// </summary>
     public class DeviceBase
@@ -38,11 +38,13 @@ namespace Lib.media
             Unknown,
         }
 
+        static int count = 0;
+
         //construirt
         public DeviceBase()
         {
-            // The alias is "device" plus four digits. Two instances can draw the same number.
-            deviceID = "device" + Csgl.util.Rand.r.Next(1000,9999).ToString();
+            // The alias is "device" plus a number that no other instance of this process has.
+            deviceID = "device" + System.Threading.Interlocked.Increment(ref count).ToString();
         }
 
         //find media format f(filename)
@@ -90,12 +92,9 @@ namespace Lib.media
             StringBuilder strReturn = new StringBuilder(128);
             //this sends the 'string' to windows to execute
             int err = mciSendString(str, strReturn, strReturn.Capacity, IntPtr.Zero);
-            // A nonzero MCI result clears deviceID, so later commands from this instance go out
-            // without an alias.
             if (err > 0)
             {
                 //if there is an error rerieve it
-                deviceID = "";
                  SGetError(err);
             }
             // return any response we got

@@ -1,7 +1,7 @@
 using AxWMPLib;
 using Lib.study.recs;
 using System;
-using System.Threading;
+using System.Windows.Forms;
 
 namespace Lib.media
 {
@@ -14,13 +14,14 @@ namespace Lib.media
         private Timer timer = null;
 
         /// <summary>
-        /// The due time is msec*100 ms, so an argument of 50 (tenths) fires after 5 s. The
-        /// 10-minute period only matters if the callback does not dispose the timer.
+        /// The interval is msec*100 ms, so an argument of 50 (tenths) fires after 5 s. It ticks on
+        /// the UI thread that started the span, as the player control needs.
         /// </summary>
         private void setTimer(int msec)
         {
-            timer = new Timer(this.methodThatExecutesEveryTenMinutes, null,
-                             TimeSpan.FromMilliseconds(msec * 100), TimeSpan.FromMinutes(10));
+            timer = new Timer() { Interval = Math.Max(1, msec * 100) };
+            timer.Tick += (s, e) => this.methodThatExecutesEveryTenMinutes(null);
+            timer.Start();
         }
 
         private void closeTimer()
@@ -33,8 +34,8 @@ namespace Lib.media
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread once the span has elapsed. It pauses the player and drops
-        /// the timer.
+        /// Runs on the UI thread once the span has elapsed. It pauses the player and drops the
+        /// timer.
         /// </summary>
         private void methodThatExecutesEveryTenMinutes(object state)
         {
@@ -85,8 +86,9 @@ namespace Lib.media
             }
             Seek(from);
             wmp.Ctlcontrols.play();
-            // Seek clears any older timer first, so only this span's timer stays active.
-            setTimer(to-from);
+            // Seek clears any older timer first, so only this span's timer stays active. The span
+            // takes (to-from)/rate of real time.
+            setTimer((int)((to-from) / wmp.settings.rate));
             return true;
         }
 
@@ -126,7 +128,8 @@ namespace Lib.media
             {
                 return true;
             }
-            wmp.settings.rate = koef;
+            // As Device.SetSpeed: a koef of 2 plays at half speed.
+            wmp.settings.rate = 1 / koef;
             return true;
         }
         public int SetVideo(int width)

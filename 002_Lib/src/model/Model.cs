@@ -41,7 +41,7 @@ namespace Lib.model
             settings = _settings != null ? _settings : new Settings(userDb);
             abc = _abc != null ? _abc : new Abc(this);
 
-            Init((CsApp.model.Settings)_settings);
+            Init((CsApp.model.Settings)settings);
         }
 
         /// <summary>

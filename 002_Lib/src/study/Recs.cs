@@ -171,6 +171,7 @@ namespace Lib.study
                     new_rec.text.Eng = Ens.Length == 2 ? Trim(Ens[1]) : "";
                     rec.text.Rus = Rus.Length == 2 ? Trim(Rus[0]) : "";
                     new_rec.text.Rus = Rus.Length == 2 ? Trim(Rus[1]) : "";
+                    rec.text.ParseWords(true);
                     // Fraction of the phrase length on the chosen track, e.g. start 1000, end
                     // 3000, tracker 1500 gives 0.25.
                     var koef = (float)(track_val - rec.mark[type].Start) / (rec.mark[type].End - rec.mark[type].Start);

@@ -28,11 +28,11 @@ namespace Lib.study.import
 
         public override string Example { get { 
             return @"
-part1
+--name part1
 Risin' up back on the street,
 Воскресая, возвращаюсь на улицы.
 
-part2
+--name part2
 Did my time, took my chances
 Я отбыл свой срок, испытал судьбу.
 "; } }
@@ -78,7 +78,7 @@ Did my time, took my chances
         void ParseTime(List<string> arr, Rec rec)
         {
             Match ma;
-            if ((ma = Regex.Match(arr[0], @"(\d{2}):(\d{2}):(\d{2}),(\d{3}) --> (\d{2}):(\d{2}):(\d{2}),(\d{3})")).Success)
+            if (arr.Count > 0 && (ma = Regex.Match(arr[0], @"(\d{2}):(\d{2}):(\d{2}),(\d{3}) --> (\d{2}):(\d{2}):(\d{2}),(\d{3})")).Success)
             {
                 int start = (int.Parse(ma.Groups[1].Value) * 60 * 60 + int.Parse(ma.Groups[2].Value) * 60 + int.Parse(ma.Groups[3].Value)) * 10 + int.Parse(ma.Groups[4].Value) / 100;
                 int end = (int.Parse(ma.Groups[5].Value) * 60 * 60 + int.Parse(ma.Groups[6].Value) * 60 + int.Parse(ma.Groups[7].Value)) * 10 + int.Parse(ma.Groups[8].Value) / 100;
@@ -101,8 +101,8 @@ Did my time, took my chances
             //Time
             ParseTime(arr, rec);
 
-            // This assumes at least one line remains after the settings and time lines. An empty
-            // record throws here.
+            // A block of only setting and time lines leaves the phrase without text.
+            if (arr.Count == 0) return;
             rec.text.Eng = Trim(arr[0]);
             arr.RemoveAt(0);
             // The Russian text is taken only when exactly one line remains. With two or more extra

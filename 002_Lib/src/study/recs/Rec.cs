@@ -96,6 +96,7 @@ namespace Lib.study.recs
 		}
 
 		private bool SetInitional(FileType audio, int start) {
+			ID = recs.GetMaxTextID() + 1;
             mark[audio].Start = start;
             mark[audio].End = start;
             return true;

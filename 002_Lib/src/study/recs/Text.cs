@@ -83,6 +83,7 @@ namespace Lib.study.recs
             // space.
             Eng = Eng.Trim() + " " + text.Eng.Trim();
             Rus = Rus.Trim() + " " + text.Rus.Trim();
+            ParseWords(true);
         }
     }
 }
