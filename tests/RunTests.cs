@@ -147,6 +147,26 @@ public class RunTests
         m.CloseStudy();
     }
 
+    /// <summary>Shows no MCI error box: it is shown once per file.</summary>
+    class QuietDevice : Lib.media.Device
+    {
+        public override bool Open(string file) { bool ok = base.Open(file); errFile = strFile; return ok; }
+    }
+
+    [Fact]
+    public void DeviceWorksAfterAFailedCommand()
+    {
+        string wav = Path.Combine(Path.GetTempPath(), "player_run_" + Guid.NewGuid().ToString("N") + ".wav");
+        Wav(wav, 20);
+        var d = new QuietDevice();
+        Assert.True(d.Open(wav));
+        // MCI refuses a position before the start
+        d.Seek(-1);
+        d.Seek(5);
+        Assert.Equal(5, d.GetPosition());
+        d.Close();
+    }
+
     [Fact]
     public void DroppedPhraseKeptAcrossReopen()
     {
@@ -164,6 +184,14 @@ public class RunTests
         Assert.False(m.recsGlobal.IsChecked(m.study.recs.GetRecByNum(2)));
         Assert.True(m.recsGlobal.IsChecked(m.study.recs.GetRecByNum(3)));
         for (int i = 0; i < 30; i++) Assert.NotEqual(2, m.recsGlobal.GetRandom().SID);
+        m.CloseStudy();
+
+        // a phrase added to the study: every phrase is selected again, each once
+        string xml = Path.Combine(dir, "s1", "study.xml");
+        File.WriteAllText(xml, File.ReadAllText(xml).Replace("</Recs>",
+            "<Rec SID='4' Name='rec4'><Mark><eng Start='18' End='19'/></Mark><Text><eng>Phrase 4</eng></Text></Rec></Recs>"));
+        m = Open(db, dir, spy);
+        Assert.Equal(new[] { 1, 2, 3, 4 }, m.recsGlobal.props[0].sel);
         m.CloseStudy();
     }
 }

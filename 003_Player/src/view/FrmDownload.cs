@@ -31,37 +31,46 @@ namespace Player.view
         /// </summary>
         private async void FrmDownload_Shown(object sender, EventArgs e)
         {
-            System.Net.WebClient wc = new System.Net.WebClient();
-            var bytes = await wc.DownloadDataTaskAsync(Lib.Const.UrlSite + "studies/player");
-            String res = System.Text.Encoding.UTF8.GetString(bytes);
-            var doc = System.Xml.Linq.XDocument.Parse(res);
-            var root = doc.Element("w_studys");
-            String recs = "";
-            String columns = String.Format("<tr>\r\n" + "<td width=\"20%\">{0}</td>\r\n" + "<td width=\"20%\">{1}</td>\r\n" + "<td width=\"40%\">{2}</td>\r\n" + "<td width=\"20%\">{3}</td>\r\n" + "</tr>", "", "Категория", "Название", "Установить");
-            // Every w_study must have all five child elements; a missing one makes Element return
-            // null and Value throws. In the link, sys_name and path_download are escaped for the
-            // quoted script arguments, and the whole handler is then HTML-encoded for the
-            // attribute.
-            foreach (var el in root.Elements("w_study"))
-                recs += String.Format("<tr>\r\n" + "<td>{0}</td>\r\n" + "<td>{1}</td>\r\n" + "<td>{2}</td>\r\n" + "<td>{3}</td>\r\n" + "</tr>",
-                    (el.Element("path_logo").Value.Length > 0 ? "<img width=\"100\" src=\"" + System.Net.WebUtility.HtmlEncode(el.Element("path_logo").Value) + "\">" : ""),
-                    System.Net.WebUtility.HtmlEncode(el.Element("category_name").Value),
-                    System.Net.WebUtility.HtmlEncode(el.Element("study_name").Value),
-                    (names.Contains(el.Element("sys_name").Value) ? "установлено" : "<a href=\"\" onclick=\"" + System.Net.WebUtility.HtmlEncode("click_install('" + JsString(el.Element("sys_name").Value) + "', '" + JsString(el.Element("path_download").Value) + "');") + "return false;\">установить</a>")
-                    );
-            wb.DocumentText = "\r\n" +
-            "<html>\r\n" +
-                "<head><script>\r\n" +
-                "function click_install(sys_name, path_download){\r\n" +
-                "    window.external.WBInstall(sys_name, path_download);\r\n" +
-                "}\r\n" +
-                "</script></head>\r\n" +
-                "<body style=\"cursor:default;\">\r\n" +
-                "<table width=\"100%\" style=\"border-width:0;border-style:hidden;border-collapse:collapse;border:0;\">\r\n" +
-                columns + "\r\n" +
-                recs + "\r\n" +
-                "</table>\r\n" +
-                "</body></html>";
+            // A failure to fetch or read the list, such as no connection, is shown in a message box.
+            try
+            {
+                byte[] bytes;
+                using (System.Net.WebClient wc = new System.Net.WebClient())
+                    bytes = await wc.DownloadDataTaskAsync(Lib.Const.UrlSite + "studies/player");
+                String res = System.Text.Encoding.UTF8.GetString(bytes);
+                var doc = System.Xml.Linq.XDocument.Parse(res);
+                var root = doc.Element("w_studys");
+                String recs = "";
+                String columns = String.Format("<tr>\r\n" + "<td width=\"20%\">{0}</td>\r\n" + "<td width=\"20%\">{1}</td>\r\n" + "<td width=\"40%\">{2}</td>\r\n" + "<td width=\"20%\">{3}</td>\r\n" + "</tr>", "", "Категория", "Название", "Установить");
+                // Every w_study must have all five child elements; a missing one makes Element return
+                // null and Value throws. In the link, sys_name and path_download are escaped for the
+                // quoted script arguments, and the whole handler is then HTML-encoded for the
+                // attribute.
+                foreach (var el in root.Elements("w_study"))
+                    recs += String.Format("<tr>\r\n" + "<td>{0}</td>\r\n" + "<td>{1}</td>\r\n" + "<td>{2}</td>\r\n" + "<td>{3}</td>\r\n" + "</tr>",
+                        (el.Element("path_logo").Value.Length > 0 ? "<img width=\"100\" src=\"" + System.Net.WebUtility.HtmlEncode(el.Element("path_logo").Value) + "\">" : ""),
+                        System.Net.WebUtility.HtmlEncode(el.Element("category_name").Value),
+                        System.Net.WebUtility.HtmlEncode(el.Element("study_name").Value),
+                        (names.Contains(el.Element("sys_name").Value) ? "установлено" : "<a href=\"\" onclick=\"" + System.Net.WebUtility.HtmlEncode("click_install('" + JsString(el.Element("sys_name").Value) + "', '" + JsString(el.Element("path_download").Value) + "');") + "return false;\">установить</a>")
+                        );
+                wb.DocumentText = "\r\n" +
+                "<html>\r\n" +
+                    "<head><script>\r\n" +
+                    "function click_install(sys_name, path_download){\r\n" +
+                    "    window.external.WBInstall(sys_name, path_download);\r\n" +
+                    "}\r\n" +
+                    "</script></head>\r\n" +
+                    "<body style=\"cursor:default;\">\r\n" +
+                    "<table width=\"100%\" style=\"border-width:0;border-style:hidden;border-collapse:collapse;border:0;\">\r\n" +
+                    columns + "\r\n" +
+                    recs + "\r\n" +
+                    "</table>\r\n" +
+                    "</body></html>";
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show("Error: " + ex.ToString());
+            }
         }
 
         private static String JsString(String s)
@@ -102,8 +111,8 @@ namespace Player.view
                 // is downloaded.
                 if (!System.IO.Path.GetFullPath(bpath).StartsWith(root, StringComparison.OrdinalIgnoreCase))
                     throw new ArgumentException("Invalid study name: " + sys_name);
-                System.Net.WebClient wc = new System.Net.WebClient();
-                await wc.DownloadFileTaskAsync(Lib.Const.UrlSite + path_download, bpath + ".zip");
+                using (System.Net.WebClient wc = new System.Net.WebClient())
+                    await wc.DownloadFileTaskAsync(Lib.Const.UrlSite + path_download, bpath + ".zip");
                 System.IO.Directory.CreateDirectory(bpath);
                 // ExtractToDirectory throws if an extracted file already exists; the zip is then
                 // left on disk because the delete is never reached.

@@ -49,7 +49,7 @@ namespace Player.model.db
 
         /// <summary>
         /// When the study's record count differs from the stored one, which includes the first
-        /// open, the numbers 1..count are appended to sel and saved. For example, 5 records gives
+        /// open, sel becomes the numbers 1..count and is saved. For example, 5 records gives
         /// 1,2,3,4,5,-.
         /// </summary>
         public void Init(Study study)
@@ -57,7 +57,7 @@ namespace Player.model.db
             if(f_cnt != study.recs.list.Count)
             {
                 f_cnt = study.recs.list.Count;
-                Enumerable.Range(1, f_cnt).ToList().ForEach(x => sel.Add(x));
+                sel = Enumerable.Range(1, f_cnt).ToList();
                 ToBase();
                 SaveChanges();
             }
