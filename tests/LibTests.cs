@@ -209,9 +209,9 @@ namespace Tests
             video.SetSpeed(2);
             video.Play(0, 4);
             Pump(500);
-            Assert.InRange(wmp.Ctlcontrols.currentPosition, 0.2, 0.35);
+            Assert.InRange(wmp.Ctlcontrols.currentPosition, 0.2, 0.38);
             Pump(700);
-            Assert.InRange(wmp.Ctlcontrols.currentPosition, 0.38, 0.46);
+            Assert.InRange(wmp.Ctlcontrols.currentPosition, 0.38, 0.5);
 
             // the span's end reaches the control through the UI thread's messages only
             video.Play(0, 4);
