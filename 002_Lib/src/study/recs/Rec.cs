@@ -96,7 +96,7 @@ namespace Lib.study.recs
 		}
 
 		private bool SetInitional(FileType audio, int start) {
-			ID = recs.GetMaxTextID() + 1;
+			SetInitional((Rec)null);
             mark[audio].Start = start;
             mark[audio].End = start;
             return true;
